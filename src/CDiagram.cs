@@ -174,10 +174,13 @@ namespace EnemyPlacementTester
         /// <returns>The loaded diagram.</returns>
         public static CDiagram load(string fileName)
         {
+            // hold the stream outside the try, so the error path can close it.
+            FileStream inputStream = null;
+
             try
             {
                 // open a stream to read the data.
-                FileStream inputStream = new FileStream(fileName, FileMode.Open, FileAccess.Read);
+                inputStream = new FileStream(fileName, FileMode.Open, FileAccess.Read);
 
                 // hold a reference to the diagram to load.
                 CDiagram output;
@@ -213,8 +216,12 @@ namespace EnemyPlacementTester
             }
             catch (Exception e)
             {
+                // close the file, if it was opened, so a refused file is not left locked.
+                if (inputStream != null)
+                    inputStream.Close();
+
                 // Only the message is passed on, and the original exception type and stack trace
-                // are lost. The stream is not closed on this path.
+                // are lost.
                 throw new Exception(e.Message);
             }
         }
@@ -250,8 +257,8 @@ namespace EnemyPlacementTester
         {
             try
             {
-                // open a stream to the file that is being saved.
-                FileStream outputStream = new FileStream(fileName, FileMode.OpenOrCreate);
+                // open a stream to the file that is being saved, emptying any earlier save.
+                FileStream outputStream = new FileStream(fileName, FileMode.Create);
 
                 // create a serializer for the diagram.
                 BinaryFormatter outputFormatter = new BinaryFormatter();

@@ -207,8 +207,11 @@ namespace EnemyPlacementTester
             if (currentSelection)
             {
                 // The outline uses the full area size, and GDI+ draws that one pixel wider and
-                // taller than the sprite.
-                g.DrawRectangle(new Pen(Color.Blue), area);
+                // taller than the sprite. The pen is released once drawn.
+                using (Pen outlinePen = new Pen(Color.Blue))
+                {
+                    g.DrawRectangle(outlinePen, area);
+                }
             }
         }
 
@@ -227,8 +230,11 @@ namespace EnemyPlacementTester
             Rectangle rangeArea = new Rectangle(centrePoint.X - range, centrePoint.Y - range,
                 range * 2, range * 2);
 
-            // draw an ellipse to fill the defined bounds.
-            g.DrawEllipse(new Pen(colour), rangeArea);
+            // draw an ellipse to fill the defined bounds, releasing the pen once drawn.
+            using (Pen rangePen = new Pen(colour))
+            {
+                g.DrawEllipse(rangePen, rangeArea);
+            }
         }
 
         /// <summary>
