@@ -207,11 +207,8 @@ namespace EnemyPlacementTester
             if (currentSelection)
             {
                 // The outline uses the full area size, and GDI+ draws that one pixel wider and
-                // taller than the sprite. The pen is released once drawn.
-                using (Pen outlinePen = new Pen(Color.Blue))
-                {
-                    g.DrawRectangle(outlinePen, area);
-                }
+                // taller than the sprite. The stock blue pen is shared, so none is made per paint.
+                g.DrawRectangle(Pens.Blue, area);
             }
         }
 
